@@ -8,7 +8,7 @@ namespace PythonRtf
     /// Tab page whose header is a CloseableHeader; the close button asks the parent to delete the
     /// tab with this tab's Nr.
     /// </summary>
-    public class MyTabItem : TabItem
+    public partial class MyTabItem : TabItem
     {
         /// <summary>
         /// Identifier passed back to the parent through DeleteTabExecuted when the close button is

@@ -3,17 +3,16 @@ namespace PythonRtf
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Interop;
-    using AvalonSpellChecker;
 
     /// <summary>
     /// A tab whose content is always the MyTextBox created here.
     /// </summary>
-    class MyTabItem : TabItem
+    partial class MyTabItem : TabItem
     {
 
         public MyTabItem()
         {
-            MyTextBox myEdit = new MyTextBox();
+            MyTextBox myEdit = new MyTextBox(null, 0);
             base.Content = myEdit;
         }
         /// <summary>

@@ -301,12 +301,12 @@ namespace PythonRtf {
         public void setColors(bool mitFormat=true) {
             // setzt Ihntergrund und Textfarbe
 
-            brushBackground = new SolidColorBrush(Color.FromArgb(255, SingVar.FontcolordialogBackgroundRed, SingVar.FontcolordialogBackgroundGreen, SingVar.FontcolordialogBackgroundBlue));
+            brushBackground = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.FontcolordialogBackgroundRed, (byte)SingVar.FontcolordialogBackgroundGreen, (byte)SingVar.FontcolordialogBackgroundBlue));
 
             editor.Foreground = new SolidColorBrush(Color.FromRgb((byte)SingVar.FontcolorRed, (byte)SingVar.FontcolorGreen, (byte)SingVar.FontcolorBlue));
             editor.Background = brushBackground;
 
-            brushLinenumber = new SolidColorBrush(Color.FromArgb(255, SingVar.LineNumberColordialogForegroundRed, SingVar.LineNumberColordialogForegroundGreen, SingVar.LineNumberColordialogForegroundBlue));
+            brushLinenumber = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.LineNumberColordialogForegroundRed, (byte)SingVar.LineNumberColordialogForegroundGreen, (byte)SingVar.LineNumberColordialogForegroundBlue));
             editorRownr.Background = brushBackground;
             editorRownr.Foreground = brushLinenumber;
 
@@ -319,12 +319,12 @@ namespace PythonRtf {
             lDatei.Background = brushBackground;
 
             // colorize
-            brushHTML = new SolidColorBrush(Color.FromArgb(255, SingVar.HtmlColordialogForegroundRed, SingVar.HtmlColordialogForegroundGreen, SingVar.HtmlColordialogForegroundBlue));
-            brushNormalText = new SolidColorBrush(Color.FromArgb(255, SingVar.NormalTextColordialogForegroundRed, SingVar.NormalTextColordialogForegroundGreen, SingVar.NormalTextColordialogForegroundBlue));
-            brushSpecialChars = new SolidColorBrush(Color.FromArgb(255, SingVar.SpecialCharactersColordialogForegroundRed, SingVar.SpecialCharactersColordialogForegroundGreen, SingVar.SpecialCharactersColordialogForegroundBlue));
-            brushComment=new SolidColorBrush(Color.FromArgb(255, SingVar.CommentColordialogForegroundRed, SingVar.CommentColordialogForegroundGreen, SingVar.CommentColordialogForegroundBlue));
+            brushHTML = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.HtmlColordialogForegroundRed, (byte)SingVar.HtmlColordialogForegroundGreen, (byte)SingVar.HtmlColordialogForegroundBlue));
+            brushNormalText = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.NormalTextColordialogForegroundRed, (byte)SingVar.NormalTextColordialogForegroundGreen, (byte)SingVar.NormalTextColordialogForegroundBlue));
+            brushSpecialChars = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.SpecialCharactersColordialogForegroundRed, (byte)SingVar.SpecialCharactersColordialogForegroundGreen, (byte)SingVar.SpecialCharactersColordialogForegroundBlue));
+            brushComment=new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.CommentColordialogForegroundRed, (byte)SingVar.CommentColordialogForegroundGreen, (byte)SingVar.CommentColordialogForegroundBlue));
             // brushLightBlue uses the same settings as brushHTML.
-            brushLightBlue = new SolidColorBrush(Color.FromArgb(255, SingVar.HtmlColordialogForegroundRed, SingVar.HtmlColordialogForegroundGreen, SingVar.HtmlColordialogForegroundBlue));
+            brushLightBlue = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.HtmlColordialogForegroundRed, (byte)SingVar.HtmlColordialogForegroundGreen, (byte)SingVar.HtmlColordialogForegroundBlue));
             // Formatiert den gesamten Text in der EditBox
             if (mitFormat) {
                 format();
