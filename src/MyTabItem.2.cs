@@ -47,6 +47,7 @@ namespace PythonRtf
             closableTabHeader.button_close.MouseEnter += new System.Windows.Input.MouseEventHandler(button_close_MouseEnter);
             closableTabHeader.button_close.MouseLeave += new System.Windows.Input.MouseEventHandler(button_close_MouseLeave);
             closableTabHeader.button_close.Click += new RoutedEventHandler(button_close_Click);
+            closableTabHeader.label_TabTitle.SizeChanged += new SizeChangedEventHandler(label_TabTitle_SizeChanged);
         }
 
         /// <summary>
