@@ -452,6 +452,7 @@ namespace PythonRtf
             if (SingVar.ColorEditorAktualiserung)
             {
                 MyTextBox mytextbox = getActiveEditor();
+                if (mytextbox != null) mytextbox.format();
             }
         }
 

@@ -370,13 +370,17 @@ namespace PythonRtf {
         /// </summary>
         /// <returns></returns>
         public int getLineNummer() {
-            return 0;
+            // Each line is a Paragraph of the document; the first is 1, and 0 means no line.
+            return flowdoc.Blocks.ToList().IndexOf(editor.CaretPosition.Paragraph) + 1;
         }
 
         /// <summary>
         /// setzt die aktuelle Nummer der Zeile
         /// </summary>
         public void setLineNummer() {
+            Paragraph para = editor.CaretPosition.Paragraph;
+            int column = para == null ? 0 : new TextRange(para.ContentStart, editor.CaretPosition).Text.Length + 1;
+            (mainParent as IParentSetRowColumnModify)?.setRowColumn(getLineNummer(), column);
         }
 
         #endregion
@@ -607,7 +611,11 @@ namespace PythonRtf {
             // The caret is remembered as a count of insertion positions. The whole document is
             // rebuilt, and the caret is set back by that count.
             int cpos = GetIntPosition(editor.CaretPosition, editor);
+            // Re-colouring is no edit: the undo flag is kept as it was, so the undo timer does not
+            // snapshot, save and re-colour again.
+            bool modified = modifiedUndo;
             parseText(this.EditorText);
+            modifiedUndo = modified;
             if (cpos >= 0) {
                 try {
                     // The count from GetIntPosition starts at -1 for ContentStart, so one is added
@@ -962,6 +970,7 @@ namespace PythonRtf {
         /// Formatiert den Text in der EdotBox.
         /// </summary>
         public void format() {
+            createColorText();
         }
 
         public void setFocus(){

@@ -140,6 +140,8 @@ namespace PythonRtf
 
             //Fenstergröße und Position aus Registry setzen
             Basis.setWindowPositionFromRegistry(this, SingVar.C_REG_ADR, windowname);
+
+            loadOldFiles();
         }
 
         /// <summary>

@@ -143,8 +143,8 @@ namespace PythonRtf.ColorText
                 // fuer jede Zeile
                 foreach (string actLine in lines)
                 {
-                    // den Zeilenbeginn fuer die Analyse holen, führende Leerzeichen entfernen
-                    string analyseLine = actLine.TrimStart();
+                    // die Zeile fuer die Analyse holen, führende Leerzeichen bleiben als Einrückung
+                    string analyseLine = actLine;
 
                     // für die Zeile eigene Stringliste holen
                     actlist = new StringList();
@@ -158,8 +158,7 @@ namespace PythonRtf.ColorText
                     ColorString colorstringComment = null;
                  
                     List<LineAbschnitt2> linelist = new List<LineAbschnitt2>();
-                    // The line is stored after TrimStart, so leading indentation is not part of
-                    // any run.
+                    // Leading indentation stays in the line and becomes a space run of its own.
                     linelist.Add(new LineAbschnitt2(analyseLine));
 
                     while (linelist.Count > 0)
