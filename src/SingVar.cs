@@ -605,6 +605,31 @@ namespace PythonRtf
             {
                 consoleBackground = Basis.ReadRegInt(C_REG_ADR, "consoleBackground");
             }
+
+            // An empty font family keeps the default "Consolas".
+            string family = Basis.ReadRegString(C_REG_ADR, "fontfamily");
+            if (family.Length > 0)
+            {
+                fontfamily = family;
+            }
+
+            // setTabnr switches Konst.C_TAB along, and falls back to entry 0 for an index out of
+            // range.
+            iTabNr = Basis.ReadRegInt(C_REG_ADR, "iTabNr");
+            setTabnr();
+
+            if (Basis.ReadRegBool(C_REG_ADR, "isSetFontColor"))
+            {
+                fontcolorRed = Basis.ReadRegInt(C_REG_ADR, "fontcolorRed");
+                fontcolorGreen = Basis.ReadRegInt(C_REG_ADR, "fontcolorGreen");
+                fontcolorBlue = Basis.ReadRegInt(C_REG_ADR, "fontcolorBlue");
+            }
+            if (Basis.ReadRegBool(C_REG_ADR, "isSetBGColor"))
+            {
+                bgcolorRed = Basis.ReadRegInt(C_REG_ADR, "bgcolorRed");
+                bgcolorGreen = Basis.ReadRegInt(C_REG_ADR, "bgcolorGreen");
+                bgcolorBlue = Basis.ReadRegInt(C_REG_ADR, "bgcolorBlue");
+            }
         }
     }
 }

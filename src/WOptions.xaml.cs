@@ -135,6 +135,11 @@ namespace PythonRtf {
          // Paints the color swatches from the values just loaded. The preset and color buttons
          // also call this, because changing a field alone does not update the screen.
          setColors();
+         // One item for each tab width of Konst.C_TABS, in its order.
+         foreach ( string tab in Konst.C_TABS) {
+            cbTabs. Items. Add( tab. Length + " spaces");
+         }
+         cbTabs. SelectedIndex                               = SingVar.TabNr;
          // Cleared only after every control has been filled, so the tab preview reacts to user
          // changes alone.
          start                                               = false;
@@ -418,6 +423,7 @@ namespace PythonRtf {
          // cbConsoleColors_SelectionChanged.
          SingVar.ConsoleForeground                              = cbConsoleForeground. SelectedIndex;
          SingVar.ConsoleBackground                              = cbConsoleBackground. SelectedIndex;
+         SingVar.TabNr                                          = cbTabs. SelectedIndex;
 
          retcode = true;
          Close();
