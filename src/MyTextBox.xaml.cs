@@ -187,7 +187,7 @@ namespace PythonRtf {
         {
             // createRtf is true while the document is being rebuilt by code (load, undo, redo,
             // programmatic paste). Those changes are not written back to the model or the file
-            // here.
+            // here; undo and redo call saveData themselves once the restore is done.
             if (modell != null && !createRtf) {
                 modell.Modified = true;
                 // The model text is always refreshed, but it is written to disk only when the file
@@ -268,7 +268,6 @@ namespace PythonRtf {
 
             editor.LostFocus += textBox1_LostFocus;
             editor.GotFocus += textBox1_GotFocus;
-            editor.PreviewKeyUp += editor_PreviewKeyUp;
             editor.TextChanged += textBox1_TextChanged;
 
             editorRownr.FontSize = 12;
@@ -498,11 +497,12 @@ namespace PythonRtf {
         /// undo ausführen
         /// </summary>
         public void undoClick() {
-            if (undoRedoListe.Count > 0 && undoRedoIndex >= 0 && undoRedoIndex < undoRedoListe.Count) {
-                // Restores the entry at the current index and then moves the index down. When the
-                // index reaches -1, further undo calls do nothing.
-                ClassUndo undo = undoRedoListe[undoRedoIndex];
+            if (undoRedoListe.Count > 0 && undoRedoIndex > 0 && undoRedoIndex < undoRedoListe.Count) {
+                // The index points at the snapshot of the text as it is now: it moves down first,
+                // and the entry it then points at is restored. At the oldest entry undo does
+                // nothing.
                 undoRedoIndex--;
+                ClassUndo undo = undoRedoListe[undoRedoIndex];
                 createRtf = true;
                 // The stored paragraphs are added to the live document themselves, not copies.
                 // Later edits therefore change that history entry too.
@@ -513,15 +513,18 @@ namespace PythonRtf {
                 modell.Modified = false;
                 createRtf = false;
                 lRowNr.Content = undoRedoIndex.ToString();
+                // A restore is no new undo step, but its text reaches the model and the file.
+                modifiedUndo = false;
+                saveData();
             }
         }
 
         public void redoClick() {
-            // Redo is allowed only while there is an entry above the index and the index is not
-            // -1. It restores the entry at the current index, then moves up.
+            // Redo is allowed only while there is an entry above the index. It moves the index up
+            // first, then restores the entry it points at. At the newest entry redo does nothing.
             if (undoRedoListe.Count > 0 && undoRedoIndex >= 0 && undoRedoIndex < undoRedoListe.Count - 1) {
-                ClassUndo undo = undoRedoListe[undoRedoIndex];
                 undoRedoIndex++;
+                ClassUndo undo = undoRedoListe[undoRedoIndex];
                 createRtf = true;
                 flowdoc.Blocks.Clear();
                 foreach (var block in undo.blockListe) {
@@ -530,6 +533,9 @@ namespace PythonRtf {
                 modell.Modified = false;
                 createRtf = false;
                 lRowNr.Content = undoRedoIndex.ToString();
+                // A restore is no new undo step, but its text reaches the model and the file.
+                modifiedUndo = false;
+                saveData();
             }
         }
 
