@@ -504,11 +504,11 @@ namespace PythonRtf {
                 undoRedoIndex--;
                 ClassUndo undo = undoRedoListe[undoRedoIndex];
                 createRtf = true;
-                // The stored paragraphs are added to the live document themselves, not copies.
-                // Later edits therefore change that history entry too.
+                // Copies of the stored paragraphs are added to the live document, so later edits
+                // leave that history entry as it was.
                 flowdoc.Blocks.Clear();
                 foreach (var block in undo.blockListe) {
-                    flowdoc.Blocks.Add(block);
+                    flowdoc.Blocks.Add(copyParagraph(block));
                 }
                 modell.Modified = false;
                 createRtf = false;
@@ -528,7 +528,7 @@ namespace PythonRtf {
                 createRtf = true;
                 flowdoc.Blocks.Clear();
                 foreach (var block in undo.blockListe) {
-                    flowdoc.Blocks.Add(block);
+                    flowdoc.Blocks.Add(copyParagraph(block));
                 }
                 modell.Modified = false;
                 createRtf = false;
@@ -537,6 +537,15 @@ namespace PythonRtf {
                 modifiedUndo = false;
                 saveData();
             }
+        }
+
+        private Paragraph copyParagraph(Block block) {
+            // A snapshot holds only Runs (see setUndo), so a new Run for each Run's text is a copy.
+            Paragraph paragraph = new Paragraph();
+            foreach (Run inline in ((Paragraph)block).Inlines) {
+                paragraph.Inlines.Add(new Run(inline.Text));
+            }
+            return paragraph;
         }
 
         /// <summary>
@@ -852,10 +861,9 @@ namespace PythonRtf {
         }
 
         public void searchAgain() {
-            // If no search has run yet, the search starts at block 0. start1 is still index + 1,
-            // so the first inline of block 0 is skipped.
+            // If no search has run yet, the search starts at the first inline of block 0: the
+            // inline index stays -1, so start1 below is 0.
             if (indexBlockSuchen < 0) indexBlockSuchen = 0;
-            if (indexInlinesSuchen < 0) indexInlinesSuchen = 0;
             string searchtext = "";
             if (SingVar.ignoreCase1) {
                 searchtext = SingVar.search.ToLower();
