@@ -386,9 +386,8 @@ namespace PythonRtf
         public void insertFile(string filename)
         {
             int newIndex = -1;
-            // Holding Shift while opening replaces all open tabs instead of adding to them.
-            if (Keyboard.Modifiers.HasFlag(ModifierKeys.Shift)) tabcontrol.Items.Clear();
-            if (!isLoadedinTabControl(filename))
+            // An unnamed new file never counts as already open.
+            if (filename.Length == 0 || !isLoadedinTabControl(filename))
             {
                 insertFile2TabControl(filename);
                 // After the add, Count is one past the new tab's index, so Count - 1 selects it.
@@ -490,9 +489,10 @@ namespace PythonRtf
                     // and foreground 10 give "/t:0A".
                     String param = "/t:" + SingVar.ConsoleBackground.ToString("X") + SingVar.ConsoleForeground.ToString("X") + " ";
                     // /k keeps the console window open after the script ends, so its output and
-                    // any traceback stay readable. The file name is quoted so paths with spaces
-                    // reach Python as one argument.
-                    String command = param + "/k " + SingVar.PythonProgram + " \"" + mytextbox.Filename + "\"";
+                    // any traceback stay readable. The interpreter and the file name are quoted so
+                    // paths with spaces stay whole, and the command once more, because cmd drops
+                    // the outer quote pair after /k.
+                    String command = param + "/k \"\"" + SingVar.PythonProgram + "\" \"" + mytextbox.Filename + "\"\"";
                     Console.WriteLine(command);
                     p1.StartInfo.WorkingDirectory = Basis.getPath(mytextbox.Filename);
                     p1.StartInfo.FileName = "cmd.exe";
@@ -552,9 +552,8 @@ namespace PythonRtf
                 p.StartInfo.Arguments = "\"" + filename + "\"";
                 p.Start();
                 String err = "";
-                // This blocks the UI thread until the script exits, so the editor does not respond
-                // while the script runs.
-                p.WaitForExit();
+                // The script runs on its own; Close only releases the handle, so the editor stays
+                // responsive while the script runs.
                 p.Close();
                 if (err.Length > 0)
                 {
@@ -609,8 +608,9 @@ namespace PythonRtf
                 if (withCMD)
                 {
                     p.StartInfo.FileName = "cmd.exe";
-                    // Both the interpreter and the script path are quoted for cmd.exe.
-                    p.StartInfo.Arguments = "/k " + "\"" + SingVar.PythonProgram + "\"  \"" + filename + "\"";
+                    // Both the interpreter and the script path are quoted, and the command once
+                    // more, because cmd drops the outer quote pair after /k.
+                    p.StartInfo.Arguments = "/k \"\"" + SingVar.PythonProgram + "\" \"" + filename + "\"\"";
                 }
                 else
                 {
@@ -636,12 +636,13 @@ namespace PythonRtf
                 MyTextBox mytextbox = (MyTextBox)register.Content;
                 if (mytextbox.Modified)
                 {
-                    // Yes saves before closing, No closes without saving, and Cancel keeps the tab
+                    // Yes saves before closing (an unnamed tab through Save As, and it stays open
+                    // when that is cancelled), No closes without saving, and Cancel keeps the tab
                     // open.
                     switch (Basis.readYesNoCancel("Save the changes?", "Close the programm"))
                     {
                         case MessageBoxResult.No: break;
-                        case MessageBoxResult.Yes: mytextbox.saveFile(); break;
+                        case MessageBoxResult.Yes: SaveExecuted(null, null); if (mytextbox.Filename.Length == 0) return; break;
                         case MessageBoxResult.Cancel: return;
                     }
                 }
@@ -709,7 +710,10 @@ namespace PythonRtf
             bool? retcode = ofd.ShowDialog();
             if (retcode == true)
             {
-                if (Keyboard.Modifiers.HasFlag(ModifierKeys.Shift)) tabcontrol.Items.Clear();
+                // Holding Shift replaces all open tabs instead of adding to them. Each is closed
+                // as its X closes it, so a modified tab asks to be saved first.
+                if (Keyboard.Modifiers.HasFlag(ModifierKeys.Shift))
+                    for (int i = tabcontrol.Items.Count - 1; i >= 0; i--) DeleteTabExecuted(((MyTabItem)tabcontrol.Items[i]).Nr);
 
                 foreach (String s in ofd.FileNames)
                 {
@@ -862,15 +866,20 @@ namespace PythonRtf
                         MyTextBox mytextbox = (MyTextBox)mytabitem.Content;
                         if (mytextbox.Modified)
                         {
-                            // Cancel keeps the tab open. Yes saves first, then the tab is closed.
+                            // Cancel keeps the tab open. Yes saves first, then the tab is closed. An
+                            // unnamed tab is selected for Save As, and stays open when it is cancelled.
                             MessageBoxResult mbr = Basis.readYesNoCancel("Save the changes?\r\n" + mytextbox.Filename, "Close the register");
                             if (mbr == MessageBoxResult.Cancel) return;
                             if (mbr == MessageBoxResult.Yes)
                             {
-                                if (mytextbox.Filename != null)
+                                if (mytextbox.Filename.Length > 0)
                                     mytextbox.saveFile();
                                 else
+                                {
+                                    tabcontrol.SelectedIndex = i;
                                     SaveAsExecuted(null, null);
+                                    if (mytextbox.Filename.Length == 0) return;
+                                }
                             }
                             tabcontrol.Items.RemoveAt(i);
                         }

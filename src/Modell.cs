@@ -56,11 +56,13 @@ namespace PythonRtf
                 this.filename = filename;
                 FileStream fs = new FileStream(filename, FileMode.Open);
                 // The true argument lets the reader detect the encoding from a byte order mark.
-                StreamReader sr = new StreamReader(fs, true);
-                // Tabs are widened to Konst.C_TAB on load, and saving reverses this so the file
-                // keeps its tabs.
-                editText = sr.ReadToEnd().Replace("\t", Konst.C_TAB);
-                sr.Close();
+                // The reader closes the file also when reading fails.
+                using (StreamReader sr = new StreamReader(fs, true))
+                {
+                    // Tabs are widened to Konst.C_TAB on load, and saving reverses this so the file
+                    // keeps its tabs.
+                    editText = sr.ReadToEnd().Replace("\t", Konst.C_TAB);
+                }
                 modified = false;
                 return editText;
             }
@@ -87,8 +89,7 @@ namespace PythonRtf
                 {
                     Basis.ErrorMsg("Error at the save of the backupfile" + "\r\nError: " + e.ToString(), "Error");
                 }
-                // Modified is cleared even when writing the backup failed.
-                modified = false;
+                // Modified stays as it is: the backup is no save of the file itself.
             }
         }
         // incl. Schutz vor Löschung, falls Exception nach Löschung

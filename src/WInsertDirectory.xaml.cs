@@ -84,12 +84,12 @@ namespace PythonRtf
 
         private void Window_KeyDown(object sender, KeyEventArgs e)
         {
-            // Reads the live keyboard state rather than e.Key, and checks both keys independently.
-            if (Keyboard.IsKeyDown(Key.Return))
+            // Only the key of this event counts, not a key that is still held from before.
+            if (e.Key == Key.Return)
             {
                 this.bnOk_Click(sender, e);
             }
-            if (Keyboard.IsKeyDown(Key.Escape))
+            if (e.Key == Key.Escape)
             {
                 this.bnEsc_Click(sender, e);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
@@ -76,9 +77,9 @@ namespace PythonRtf
       //searchDirectory function to find the directory
       if (Directory.Exists(initialDirectory))
         {
-        // Paths under this fixed user-profile prefix are searched in the user folder list; all
+        // Paths inside one of the listed user folders are searched in the user folder list; all
         // others in the drive list.
-        if(initialDirectory.StartsWith("C:\\Users\\"))
+        if(userNode.Items.Cast<TreeViewItem>().Any(tv => initialDirectory.StartsWith((string)tv.Tag)))
           searchDirectory(userNode, initialDirectory);
         else
           searchDirectory(mainNodeDrives, initialDirectory);
@@ -146,7 +147,7 @@ namespace PythonRtf
       mainNode.Items.Add(item);
 
       item = new TreeViewItem();
-      item.Tag = Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures);
+      item.Tag = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
       item.Header = "Pictures";
       mainNode.Items.Add(item);
 
@@ -218,9 +219,9 @@ namespace PythonRtf
           case DriveType.Removable: s = "USB:"; image.Source = imageFloppy.Source; break;
           case DriveType.Unknown: s = "?:"; break;
           }
-        // Fixed, network, RAM and unknown drives show their volume label; CD and removable drives
-        // keep the type text, which may not be ready for reading.
-        if (d.DriveType != DriveType.CDRom && d.DriveType != DriveType.Removable)
+        // Fixed, network, RAM and unknown drives that are ready show their volume label; CD and
+        // removable drives, and drives not ready, keep the type text.
+        if (d.IsReady && d.DriveType != DriveType.CDRom && d.DriveType != DriveType.Removable)
           {
           if (d.VolumeLabel.Equals(""))
             { s = s + " (" + d.RootDirectory.ToString() + ")"; }
@@ -324,13 +325,21 @@ namespace PythonRtf
     private void showFiles(string path)
       {
       listView1.Items.Clear();
-      DirectoryInfo pinfo = new DirectoryInfo(path);
-      FileInfo[] fl = pinfo.GetFiles("*.*", System.IO.SearchOption.TopDirectoryOnly);
-      foreach (FileInfo f in fl)
+      // A folder that cannot be read, or no longer exists, shows the error and an empty list.
+      try
         {
-        FileInfo fi = new FileInfo(f.FullName);
-        FileAttributes fattrib = fi.Attributes;
-        listView1.Items.Add(fi.Name);
+        DirectoryInfo pinfo = new DirectoryInfo(path);
+        FileInfo[] fl = pinfo.GetFiles("*.*", System.IO.SearchOption.TopDirectoryOnly);
+        foreach (FileInfo f in fl)
+          {
+          FileInfo fi = new FileInfo(f.FullName);
+          FileAttributes fattrib = fi.Attributes;
+          listView1.Items.Add(fi.Name);
+          }
+        }
+      catch(Exception ex)
+        {
+        System.Windows.MessageBox.Show (ex.Message,"Error",MessageBoxButton.OK,MessageBoxImage.Error);
         }
       }
     #endregion
@@ -448,7 +457,17 @@ namespace PythonRtf
           // Drive roots already end with a backslash, so one is added only when missing.
           if (tDirectory.Text.EndsWith("\\")) pfad = tDirectory.Text + dlg.NewDirectory;
           else pfad = tDirectory.Text + "\\" + dlg.NewDirectory;
-          System.IO.Directory.CreateDirectory(pfad);
+          // A folder that cannot be created, for example in a write-protected folder, shows the
+          // error and leaves the tree as it is.
+          try
+            {
+            System.IO.Directory.CreateDirectory(pfad);
+            }
+          catch(Exception ex)
+            {
+            System.Windows.MessageBox.Show (ex.Message,"Error",MessageBoxButton.OK,MessageBoxImage.Error);
+            return;
+            }
           TreeViewItem tvi = (TreeViewItem)tree.SelectedItem;
           if (tvi != null)
             insertSubDirsIntoTree(tvi, true);
