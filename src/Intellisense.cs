@@ -72,8 +72,8 @@ namespace PythonRtf
                 "parseInt(str_n)", 0));
             data.Add(new Intellisense("parseFloat", "", Konst.C_TAB +
                 "parseFloat(str_n)", 0));
-            data.Add(new Intellisense("getElementById", Konst.C_TAB +
-                "let element = document.getElementById",
+            data.Add(new Intellisense("getElementById",
+                "let element = document.getElementById", Konst.C_TAB +
                 "let element = document.getElementById(\"id\",0));", 0));
             data.Add(new Intellisense("document", "document.getElementById", Konst.C_TAB +
                 "document.getElementById(\"id\",0));", 0));

@@ -470,9 +470,8 @@ namespace PythonRtf {
                         }
                         else if (inline is Span)
                         {
-                            // A Span is stored as the text of its ToString(), not as the text it
-                            // contains.
-                            String sparr = inline.ToString();
+                            // A Span is stored as the text it contains.
+                            String sparr = new TextRange(inline.ContentStart, inline.ContentEnd).Text;
                             paragraph.Inlines.Add(new Run(sparr));
                         }
                     }
@@ -774,10 +773,10 @@ namespace PythonRtf {
         /// </summary>
         public void Copy() {
             editor.Copy();
-            // Waits briefly after copying before reading the clipboard back.
+            // Waits briefly after copying before reading the clipboard back. Copying changes no
+            // text, so it takes no undo step.
             Thread.Sleep(50);
             String test = Clipboard.GetText();
-            modifiedUndo = true;
         }
 
         /// <summary>
@@ -911,12 +910,11 @@ namespace PythonRtf {
             this.indexBlockSuchen = -1;
             this.indexInlinesSuchen = -1;
             string searchtext = "";
-            // searchtext is lower-cased only when ignoreCase1 is false, while runtext is always
-            // lower-cased.
+            // With ignoreCase1 both searchtext and runtext are lower-cased, as in searchText.
             if (SingVar.ignoreCase1) {
-                searchtext = search;
-            } else {
                 searchtext = search.ToLower();
+            } else {
+                searchtext = search;
             }
             int anzahl = 0;
             Paragraph paraseach = null;
@@ -932,7 +930,7 @@ namespace PythonRtf {
                     if (SingVar.ignoreCase1) {
                         runtext = runSearch.Text.ToLower();
                     } else {
-                        runtext = runSearch.Text.ToLower();
+                        runtext = runSearch.Text;
                     }
                     if (SingVar.wholeword) {
                         if (runtext.Equals(searchtext)) {
@@ -943,20 +941,20 @@ namespace PythonRtf {
                         if (runtext.Contains(searchtext)) {
                             anzahl++;
                             // Rebuilds the Run text as prefix + replace + suffix for the first
-                            // occurrence only. The text comes from the lower-cased runtext, so the
-                            // kept prefix and suffix are lower case.
+                            // occurrence only. The index is found in the lower-cased runtext, and the
+                            // kept prefix and suffix come from the Run's own text.
                             int lsearch = searchtext.Length;
                             int index = runtext.IndexOf(searchtext);
                             if (SingVar.ignoreCase1) {
                                 sb.Clear();
                                 if (index > 0) {
-                                    String s1 = runtext.Substring(0, index);
-                                    sb.Append(runtext.Substring(0, index));
+                                    String s1 = runSearch.Text.Substring(0, index);
+                                    sb.Append(runSearch.Text.Substring(0, index));
                                 }
                                 if (runtext.Length > searchtext.Length + index) {
                                     sb.Append(replace);
-                                    String s2 = runtext.Substring(index + searchtext.Length);
-                                    sb.Append(runtext.Substring(index + searchtext.Length));
+                                    String s2 = runSearch.Text.Substring(index + searchtext.Length);
+                                    sb.Append(runSearch.Text.Substring(index + searchtext.Length));
                                 } else {
                                     sb.Append(replace);
                                 }
@@ -965,8 +963,7 @@ namespace PythonRtf {
                                 // checked afterwards.
                                 anzahl++;
                             } else {
-                                runSearch.Text = runSearch.Text.Replace(SingVar.search, replace);
-                                runSearch.Text = replace;
+                                runSearch.Text = runSearch.Text.Replace(search, replace);
                                 anzahl++;
                             }
                         }
@@ -1178,6 +1175,7 @@ namespace PythonRtf {
                     if (search.Length > 0) {
                         bool istgefunden = false;
                         List<TextBlockIntellisense> list1 = new List<TextBlockIntellisense>();
+                        listbox.Items.Clear();
 
                         if (search.Equals("$")) {
                             // For "$", candidates are gathered from the model's text and not from
@@ -1198,7 +1196,6 @@ namespace PythonRtf {
                             }
                         } else {
                             List<Intellisense> list = IntellisenseManagement.dataPython;
-                            listbox.Items.Clear();
 
                             foreach (Intellisense ints in list) {
                                 // Matching is a case-insensitive prefix test against the key,
