@@ -390,9 +390,9 @@ namespace PythonRtf
         private void mnPython_Function_Click(object sender, RoutedEventArgs e)
         { this.insertText("\tdef fktname(param1):\r\n\t\tprint(param1)"); }
         private void mnPython_IntFunction_Click(object sender, RoutedEventArgs e)
-        { this.insertText("\tdef fktname(value):\r\n\t\tprint(value)\r\n\treturn value+1"); }
+        { this.insertText("\tdef fktname(value):\r\n\t\tprint(value)\r\n\t\treturn value+1"); }
         private void mnPython_TupleFunction_Click(object sender, RoutedEventArgs e)
-        { this.insertText("def fktname(value):\r\n\t\tprint(param)\r\n\t# Abfrage: t[0], t[1]\r\n\treturn (value+1, value+2)"); }
+        { this.insertText("def fktname(value):\r\n\tprint(value)\r\n\t# Abfrage: t[0], t[1]\r\n\treturn (value+1, value+2)"); }
         /// <summary>
         /// Shows the list reference in a separate, non-modal window; several help windows can be
         /// open at once.
@@ -441,7 +441,7 @@ namespace PythonRtf
 " copy of a list: newList = mylist[:]\r\n" +
 
 "Lambda\r\n" +
- " resultList = = list(filter(lambda x: '35' in x, mylist)\r\n" + "";
+ " resultList = list(filter(lambda x: '35' in x, mylist))\r\n" + "";
             WInfo w = new WInfo(this, "Theme: List-Functions", helpText);
             w.Show();
         }
@@ -490,11 +490,11 @@ namespace PythonRtf
             w.Show();
         }
         /// <summary>
-        /// The "\n" inside the print string is a C# newline, so the pasted code contains a real
-        /// line break inside the quoted text.
+        /// The doubled backslash keeps "\n" inside the print string as Python's escape, not as a
+        /// line break in the pasted code.
         /// </summary>
         private void mnPython_Assert_Click(object sender, RoutedEventArgs e)
-        { this.insertText( "def Assert(condition, errortext):\r\n\tif not condition:\r\n\t\tprint('Error\n' + errortext)\r\n\t\tinput()\r\n\t\tsys.exit(errortext)   # quit()   exit()  sys.exit(text)\r\n"); }
+        { this.insertText( "def Assert(condition, errortext):\r\n\tif not condition:\r\n\t\tprint('Error\\n' + errortext)\r\n\t\tinput()\r\n\t\tsys.exit(errortext)   # quit()   exit()  sys.exit(text)\r\n"); }
         /// <summary>
         /// Shows the try/except/else/finally reference in a separate, non-modal window.
         /// </summary>
@@ -534,7 +534,7 @@ namespace PythonRtf
 "\tpass\r\n" +
 "\r\n" +
 "# raise ValueError('represents a hidden bug, do not catch this')";
-            WInfo w = new WInfo(this, "Theme: List-Functions", helpText);
+            WInfo w = new WInfo(this, "Theme: Exceptions", helpText);
             w.Show();
         }
 
@@ -596,18 +596,19 @@ namespace PythonRtf
 
         private void mnEndsWith_Click(object sender, RoutedEventArgs e)
         {
-            // The doubled backslashes are C# escapes, so the pasted Python reads 'C:\Daten\'.
-            this.insertText("txt = 'C:\\Daten\\'\r\n" +
-                "if not txt.endswith('\\'):\t#txt+='\\'\r\n" );
+            // The backslashes are doubled twice, for C# and for Python, so the pasted Python reads
+            // 'C:\\Daten\\' and holds C:\Daten\.
+            this.insertText("txt = 'C:\\\\Daten\\\\'\r\n" +
+                "if not txt.endswith('\\\\'):\t#txt+='\\\\'\r\n\tpass\r\n" );
         }
         private void mnStringFind_Click(object sender, RoutedEventArgs e)
         { this.insertText("index = txt.find('search') # -1 == not found\r\n"); }
         private void mnJoin_Click(object sender, RoutedEventArgs e)
         {
-            this.insertText("list=[1,2,3]\r\ndelimeter=','\r\ntxt=delimeter.join(list)\r\n");
+            this.insertText("list=['1','2','3']\r\ndelimeter=','\r\ntxt=delimeter.join(list)\r\n");
         }
         private void mnLJust_Click(object sender, RoutedEventArgs e)
-        { this.insertText("txt.ljust(20,'!'\r\n");}
+        { this.insertText("txt.ljust(20,'!')\r\n");}
         private void mnPrintFormat_Click(object sender, RoutedEventArgs e)
         { this.insertText("print('Variable a: %.3f' % (a)  )"); }
         private void mnReplace_Click(object sender, RoutedEventArgs e)
@@ -615,9 +616,9 @@ namespace PythonRtf
         private void mnRFind_Click(object sender, RoutedEventArgs e)
         { this.insertText("index = txt.rfind('search') # -1 == not found\r\n"); }
         private void mnRJust_Click(object sender, RoutedEventArgs e)
-        { this.insertText("txt.rjust(20,'!'\r\n"); }
+        { this.insertText("txt.rjust(20,'!')\r\n"); }
         private void mnStartWith_Click(object sender, RoutedEventArgs e)
-        { this.insertText("txt = 'C:\\Daten\\'\r\nif not txt.startswith('C:'):\t# no drive\r\n\tpass\r\n"); }
+        { this.insertText("txt = 'C:\\\\Daten\\\\'\r\nif not txt.startswith('C:'):\t# no drive\r\n\tpass\r\n"); }
         private void mnStringStrip_Click(object sender, RoutedEventArgs e)
         { this.insertText(".strip()\r\n"); }
         private void mnStringLower_Click(object sender, RoutedEventArgs e)

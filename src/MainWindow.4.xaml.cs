@@ -318,18 +318,16 @@ namespace PythonRtf
             help.AppendLine("");
             help.AppendLine("Gibt den Wert True zurück, wenn alle Zeichen zu drucken sind.");
             help.AppendLine("Zeichen die nicht „druckbar“ sind:");
-            // Unlike the escaped entries further down, these items use single-backslash C#
-            // escapes. The window therefore receives the control characters themselves (tab,
-            // carriage return, line feed) and not their Python spelling. A carriage return or line
-            // feed here splits the bullet across lines.
-            help.AppendLine("•    \t");
-            help.AppendLine("•    \r");
-            help.AppendLine("•    \n");
-            help.AppendLine("•    \n");
-            help.AppendLine("•    \u000B                        vertical tab");
-            help.AppendLine("•    \u0007                        bell");
-            help.AppendLine("•    \u0008                        backspace");
-            help.AppendLine("•    \u000C                        form feed");
+            // The backslashes are doubled, so the window shows each character's Python spelling,
+            // not the control character itself.
+            help.AppendLine("•    \\t");
+            help.AppendLine("•    \\r");
+            help.AppendLine("•    \\n");
+            help.AppendLine("•    \\n");
+            help.AppendLine("•    \\v                        vertical tab");
+            help.AppendLine("•    \\a                        bell");
+            help.AppendLine("•    \\b                        backspace");
+            help.AppendLine("•    \\f                        form feed");
             help.AppendLine("");
             help.AppendLine("Zeichen die „druckbar“ sind:");
             // These entries double the backslash, so the window shows a visible backslash followed
@@ -345,12 +343,12 @@ namespace PythonRtf
             help.AppendLine("Gibt den Wert True zurück, wenn alle Zeichen zu „Whitespaces“ sind.");
             help.AppendLine("Whitespaces:");
             help.AppendLine("•    space");
-            // The same C# escape rule applies to the whitespace lists here and in lstrip, rstrip
-            // and strip: each bullet holds the raw control character, not its written form.
-            help.AppendLine("•    \t");
-            help.AppendLine("•    \u000C");
-            help.AppendLine("•    \u000B");
-            help.AppendLine("•    \u0008");
+            // The whitespace lists here and in lstrip, rstrip and strip show the Python spelling
+            // too.
+            help.AppendLine("•    \\t");
+            help.AppendLine("•    \\f");
+            help.AppendLine("•    \\v");
+            help.AppendLine("•    \\b");
 
             help.AppendLine("");
             help.AppendLine("");
@@ -393,10 +391,10 @@ namespace PythonRtf
             help.AppendLine("Die se Methode löscht am Anfang des Textes die Whitespaces.");
             help.AppendLine("Whitespaces:");
             help.AppendLine("•    space");
-            help.AppendLine("•    \t");
-            help.AppendLine("•    \u000C");
-            help.AppendLine("•    \u000B");
-            help.AppendLine("•    \u0008");
+            help.AppendLine("•    \\t");
+            help.AppendLine("•    \\f");
+            help.AppendLine("•    \\v");
+            help.AppendLine("•    \\b");
             help.AppendLine("");
             help.AppendLine("Siehe auch strip, oder rstrip");
             help.AppendLine("");
@@ -467,7 +465,7 @@ namespace PythonRtf
             help.AppendLine("");
             help.AppendLine("Ausgabe der zweiten Suche:");
             help.AppendLine("Traceback (most recent call last):");
-            help.AppendLine("  File 'D:\\progs\\Python\test.py', line 7, in <module>");
+            help.AppendLine("  File 'D:\\progs\\Python\\test.py', line 7, in <module>");
             help.AppendLine("    print (  txt.index('your')  )");
             help.AppendLine("ValueError: substring not found");
             help.AppendLine("");
@@ -511,10 +509,10 @@ namespace PythonRtf
             help.AppendLine("Diese Methode löscht am Ende des Textes die Whitespaces.");
             help.AppendLine("Whitespaces:");
             help.AppendLine("•    space");
-            help.AppendLine("•    \t");
-            help.AppendLine("•    \u000C");
-            help.AppendLine("•    \u000B");
-            help.AppendLine("•    \u0008");
+            help.AppendLine("•    \\t");
+            help.AppendLine("•    \\f");
+            help.AppendLine("•    \\v");
+            help.AppendLine("•    \\b");
             help.AppendLine("");
             help.AppendLine("Siehe auch strip, oder lstrip");
             help.AppendLine("");
@@ -533,12 +531,11 @@ namespace PythonRtf
             help.AppendLine("Diese Methode splittet einen String bei den Zeilenumbrüchen. Der optionale Parameter „keeplinebreaks“ zeigt an, dass die Zeilenumbrüche beim Trennen erhalten bleiben.");
             help.AppendLine("");
             help.AppendLine("Beispiel:");
-            // Every "\n" in this splitlines example is a C# newline. The sample string and the
-            // result lists are spread over several display lines instead of showing the escape.
-            help.AppendLine("•    txt = 'abc\ndef\n1234\n789'");
+            // The doubled backslashes show the Python escape "\n" in the sample string and results.
+            help.AppendLine("•    txt = 'abc\\ndef\\n1234\\n789'");
             help.AppendLine("•    txt.splitlines()                            ['abc', 'def', '1234', '789' ]");
             help.AppendLine("•    txt.splitlines(False)                    ['abc', 'def', '1234', '789' ]");
-            help.AppendLine("•    txt.splitlines(True)                    ['abc\n', 'def\n', '1234\n', '789\n' ]");
+            help.AppendLine("•    txt.splitlines(True)                    ['abc\\n', 'def\\n', '1234\\n', '789\\n' ]");
             help.AppendLine("");
             help.AppendLine("");
             help.AppendLine("***** startswith");
@@ -555,10 +552,10 @@ namespace PythonRtf
             help.AppendLine("Diese Methode löscht am Anfang und am Ende des Textes die Whitespaces.");
             help.AppendLine("Whitespaces:");
             help.AppendLine("•    space");
-            help.AppendLine("•    \t");
-            help.AppendLine("•    \u000C");
-            help.AppendLine("•    \u000B");
-            help.AppendLine("•    \u0008");
+            help.AppendLine("•    \\t");
+            help.AppendLine("•    \\f");
+            help.AppendLine("•    \\v");
+            help.AppendLine("•    \\b");
             help.AppendLine("");
             help.AppendLine("Siehe auch lstrip, oder rstrip");
             help.AppendLine("");

@@ -88,7 +88,7 @@ namespace PythonRtf
                         "\tcsvwriter.writerow(captions)\r\n" +
                         "\tfor item in liste:\r\n" +
                         "\t\tcsvwriter.writerow(item.getCSVList()) # [1,2,3]\r\n" +
-                        "\t\thandleCSV.close()\r\n");
+                        "\thandleCSV.close()\r\n");
         }
         private void mnPython_OpenReadCSVFile_Click(object sender, RoutedEventArgs e)
         {
@@ -166,7 +166,7 @@ namespace PythonRtf
             // entry becomes the started program's own argv[0], so filename arrives as its first
             // real argument.
             insertText("import os\r\n" +
-                        "\tnotepad = 'C:\\windows\\notepad.exe'\r\n" +
+                        "\tnotepad = 'C:\\\\windows\\\\notepad.exe'\r\n" +
                         "\tos.spawnv(os.P_NOWAIT, notepad,['1',filename])\r\n");
         }
         private void mnPython_File_Exists_Click(object sender, RoutedEventArgs e)
@@ -179,7 +179,7 @@ namespace PythonRtf
         }
         private void mnPython_GetWorkingDir_Click(object sender, RoutedEventArgs e)
         {
-            insertText("\t\tpath = getcwd()\r\n");
+            insertText("\t\tpath = os.getcwd()\r\n");
         }
         private void mnPython_Listdir_Click(object sender, RoutedEventArgs e)
         {
@@ -469,7 +469,7 @@ namespace PythonRtf
             else
             {
                 insertText("\t\tsb = tkinter.Scrollbar(root)\r\n" +
-                            "\t\tsb.pack(fill=\"y\", side=\"right\")\r\n" +
+                            "\t\tsb.grid(row=0, column=1, sticky=\"ns\")\r\n" +
                             "\t\tself.listbox = tkinter.Listbox(root)\t # selectmode=\"single, extended orient=\"horizontal\"   \"\r\n" +
                             "\t\tself.listbox.grid(row=0, column=0, padx=\"10\",pady=\"10\")\r\n" +
                             "\t\tself.listbox[\"yscrollcommand\"] = sb.set\r\n" +
@@ -543,7 +543,7 @@ namespace PythonRtf
                             "\t\tsbx.pack(fill=\"x\", side=\"bottom\")\r\n\r\n" +
                             "\t\t# UI-Element\r\n" +
                             "\t\t# self.element[\"xscrollcommand\"] = sbx.set\r\n" +
-                            "\t\tsbx[\"command\"] = self.element.xview\r\n");
+                            "\t\t#sbx[\"command\"] = self.element.xview\r\n");
             }
             else
             {
@@ -551,7 +551,7 @@ namespace PythonRtf
                             "\t\tsbx.grid(row=0, column=0, padx=\"10\",pady=\"10\")\r\n" +
                             "\t\t# UI-Element\r\n" +
                             "\t\t# self.element[\"xscrollcommand\"] = sbx.set\r\n" +
-                            "\t\tsbx[\"command\"] = self.element.xview\r\n");
+                            "\t\t#sbx[\"command\"] = self.element.xview\r\n");
             }
         }
         private void mnPython_TKinterStringVariable_Click(object sender, RoutedEventArgs e)
@@ -580,7 +580,7 @@ namespace PythonRtf
             ispack();
             insertText("\t\tself.chkProperty1 = tkinter.BooleanVar()\r\n" +
                         "\t\tself.chkProperty1.set(True)\t# self.chkProperty1.get()\r\n" +
-                        "\t\tself.inputui1[\"textvariable\"] = self.chkProperty1\r\n");
+                        "\t\tself.chk1[\"variable\"] = self.chkProperty1\r\n");
         }
         private void mnPython_TKinterListboxInsert_Click(object sender, RoutedEventArgs e)
         {
@@ -632,7 +632,7 @@ namespace PythonRtf
         }
         private void mnPython_Justify_Click(object sender, RoutedEventArgs e)
         {
-            insertText("\t\tuiElement.config(justify=\"tkinter.LEFT\")\t# LEFT, RIGHT, or CENTER\r\n");
+            insertText("\t\tuiElement.config(justify=tkinter.LEFT)\t# LEFT, RIGHT, or CENTER\r\n");
         }
         private void mnPython_OkCancel_Click(object sender, RoutedEventArgs e)
         {
@@ -718,7 +718,7 @@ namespace PythonRtf
         {
             insertText("\t\tfilename = filedialog.asksaveasfilename(initialfile=\"Beispiel.py\", \r\n" +
                         "\t\t\t title=\"Dateien laden\", \r\n" +
-                        "\t\t\t initialdir=\"D:\\Python\\\",\r\n" +
+                        "\t\t\t initialdir=\"D:\\\\Python\\\\\",\r\n" +
                         "\t\t\t filetypes=( (\"Pythondateien\",\".py\" ),(\"Alle Dateien\",\"*.*\" ) ) )\r\n" +
                         "\t\tif filename:\r\n" +
                         "\t\t\tmessagebox.showinfo(\"Auswahl\",filename)   \r\n" +
