@@ -7,6 +7,6 @@ namespace PythonRtf
     {
         void setRowColumn(int row, int column);
 
-        void editorIsModfied();
+        void editorIsModified();
     }
 }

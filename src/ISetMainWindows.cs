@@ -5,6 +5,6 @@ namespace PythonRtf
     /// </summary>
     public interface ISetMainWindows
     {
-        void editorIsModfied();
+        void editorIsModified();
     }
 }

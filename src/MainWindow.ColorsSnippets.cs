@@ -206,7 +206,7 @@ namespace PythonRtf
             setMenuColor(mnPython_Isfile);
 
 
-            setMenuColor(mnUIElelents);
+            setMenuColor(mnUIElements);
             setMenuColor(mnPython_TKinterFramePack);
             setMenuColor(mnPython_TKinterFrameGrid);
             setMenuColor(mnPython_TKinterJPanel);
@@ -332,9 +332,9 @@ namespace PythonRtf
         }
         private void mnWhile_Click(object sender, RoutedEventArgs e)
         { this.insertText("\twhile True:\r\n\t\tpass"); }
-        private void mnForeach_Cick(object sender, RoutedEventArgs e)
+        private void mnForeach_Click(object sender, RoutedEventArgs e)
         { this.insertText("\tfor i in [1,2,3]:\r\n\t\tprint(i)"); }
-        private void mnForeachRange_Cick(object sender, RoutedEventArgs e)
+        private void mnForeachRange_Click(object sender, RoutedEventArgs e)
         { this.insertText("\tfor i in range(1,10,2):\r\n\t\tprint(i)"); }
         private void mnInt2String_Click(object sender, RoutedEventArgs e)
         { this.insertText("\tiValue=str(123)"); }

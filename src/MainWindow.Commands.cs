@@ -379,7 +379,7 @@ namespace PythonRtf
                 // file.
                 if (((MyTextBox)register.Content).Filename.Equals(sFilename, StringComparison.CurrentCultureIgnoreCase))
                     return true;
-            };
+            }
             return false;
         }
 
@@ -446,7 +446,7 @@ namespace PythonRtf
             }
         }
 
-        public void editorIsModfied()
+        public void editorIsModified()
         {
             if (SingVar.ColorEditorAktualiserung)
             {
@@ -771,8 +771,7 @@ namespace PythonRtf
             {
                 if (mytextbox != null)
                 {
-                    mytextbox.Filename.ToLower();
-                    mytextbox.Filename = sfd.FileName.ToString(); ;
+                    mytextbox.Filename = sfd.FileName;
                     mytextbox.saveFile();
                     mytextbox.createColorText();
                 }

@@ -375,11 +375,11 @@ namespace PythonRtf
                     return;
                 case 97:
                     this.mnForeach = ((System.Windows.Controls.MenuItem)(target));
-                    this.mnForeach.Click += new System.Windows.RoutedEventHandler(this.mnForeach_Cick);
+                    this.mnForeach.Click += new System.Windows.RoutedEventHandler(this.mnForeach_Click);
                     return;
                 case 98:
                     this.mnForeachRange = ((System.Windows.Controls.MenuItem)(target));
-                    this.mnForeachRange.Click += new System.Windows.RoutedEventHandler(this.mnForeachRange_Cick);
+                    this.mnForeachRange.Click += new System.Windows.RoutedEventHandler(this.mnForeachRange_Click);
                     return;
                 case 99:
                     this.mnInt2String = ((System.Windows.Controls.MenuItem)(target));
@@ -675,7 +675,7 @@ namespace PythonRtf
                                      this.mnPython_StartProgram_Click);
                     return;
                 case 172:
-                    this.mnUIElelents = ((System.Windows.Controls.MenuItem)(target));
+                    this.mnUIElements = ((System.Windows.Controls.MenuItem)(target));
                     return;
                 case 173:
                     this.mnPython_TKinterFramePack = ((System.Windows.Controls.MenuItem)(target));

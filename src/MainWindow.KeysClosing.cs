@@ -70,7 +70,7 @@ namespace PythonRtf
             
             // This is checked apart from the Ctrl switch, so Escape leaves full screen with or
             // without Ctrl held.
-            if (Keyboard.IsKeyDown(Key.Escape) && this.isFullscreen == true)
+            if (Keyboard.IsKeyDown(Key.Escape) && this.isFullscreen)
             {
                 FullscreenTextExecuted(sender, null);
             }

@@ -103,12 +103,12 @@ namespace PythonRtf
             CommandBindings.Add(new CommandBinding(MyCommands.StandardProfi, StandardProfiwrapExecuted));
 
             //manuelle Schriftgröße setzen das erste mal
-            int iii = Basis.ReadRegInt(SingVar.C_REG_ADR, "mainfontsize");
+            int fontsize = Basis.ReadRegInt(SingVar.C_REG_ADR, "mainfontsize");
             // A missing or non-positive registry value falls back to the default of 14 set above,
             // so the font size is never set to zero.
-            if (iii > 0)
+            if (fontsize > 0)
             {
-                setFontsizeRegistry(iii);
+                setFontsizeRegistry(fontsize);
             }
             else
             {
@@ -117,10 +117,10 @@ namespace PythonRtf
 
             // Note the registry key name differs from the field name: the editor size is stored
             // under "fontsizeeditor", not "editorfontsize".
-            iii = Basis.ReadRegInt(SingVar.C_REG_ADR, "fontsizeeditor");
-            if (iii > 0)
+            fontsize = Basis.ReadRegInt(SingVar.C_REG_ADR, "fontsizeeditor");
+            if (fontsize > 0)
             {
-                setEditorFontsizeRegistry(iii);
+                setEditorFontsizeRegistry(fontsize);
             }
             else
             {

@@ -197,7 +197,7 @@ namespace PythonRtf {
                     string s = modell.Filename.ToLower();
                     modell.saveFile1();
                 }
-                mainParent.editorIsModfied();
+                mainParent.editorIsModified();
             }
         }
 
