@@ -40,8 +40,7 @@ namespace PythonRtf
 
             closableTabHeader = new CloseableHeader();
 
-            // Header must stay a CloseableHeader, because every handler below casts Header to that
-            // type.
+            // The handlers below reach the header through closableTabHeader.
             this.Header = closableTabHeader;
 
             closableTabHeader.button_close.MouseEnter += new System.Windows.Input.MouseEventHandler(button_close_MouseEnter);
@@ -59,14 +58,14 @@ namespace PythonRtf
             set
             {
                 // underscore must be escaped
-                ((CloseableHeader)this.Header).label_TabTitle.Content = value.Replace("_", "__");
+                closableTabHeader.label_TabTitle.Content = value.Replace("_", "__");
             }
         }
 
         protected override void OnSelected(RoutedEventArgs e)
         {
             base.OnSelected(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Visible;
+            closableTabHeader.button_close.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -75,13 +74,13 @@ namespace PythonRtf
         protected override void OnUnselected(RoutedEventArgs e)
         {
             base.OnUnselected(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Hidden;
+            closableTabHeader.button_close.Visibility = Visibility.Hidden;
         }
         
         protected override void OnMouseEnter(System.Windows.Input.MouseEventArgs e)
         {
             base.OnMouseEnter(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Visible;
+            closableTabHeader.button_close.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -94,17 +93,17 @@ namespace PythonRtf
 
             if (!this.IsSelected)
             {
-                ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Hidden;
+                closableTabHeader.button_close.Visibility = Visibility.Hidden;
             }
         }
         void button_close_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Foreground = Brushes.Red;
+            closableTabHeader.button_close.Foreground = Brushes.Red;
         }
 
         void button_close_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Foreground = Brushes.Black;
+            closableTabHeader.button_close.Foreground = Brushes.Black;
         }
 
         void button_close_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -114,7 +113,7 @@ namespace PythonRtf
 
         private void label_TabTitle_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Margin = new System.Windows.Thickness(((CloseableHeader)this.Header).label_TabTitle.ActualWidth + 5, 3, 4, 0);
+            closableTabHeader.button_close.Margin = new System.Windows.Thickness(closableTabHeader.label_TabTitle.ActualWidth + 5, 3, 4, 0);
         }
     }
 }
