@@ -902,7 +902,7 @@ namespace PythonRtf
                 if (wf.Result)
                 {
                     SingVar.search = wf.SearchString;
-                    SingVar.ignoreCase1 = wf.IgnoreCase;
+                    SingVar.ignoreCase = wf.IgnoreCase;
                     SingVar.wholeword = wf.Wholeword;
                     mytextbox.searchText(SingVar.search);
                 }

@@ -93,7 +93,7 @@ namespace PythonRtf
             }
         }
         // incl. Schutz vor Löschung, falls Exception nach Löschung
-        public void saveFile1()
+        public void saveFile()
         {
             try
             {
@@ -113,7 +113,6 @@ namespace PythonRtf
                     {
                         // text in file wandeln, also TAB und \r\n behandeln;
                         // Auf diese Weise gleichen Text in der Datei erhalten
-                        editText.Replace(Konst.C_TAB, "\t");
                         File.WriteAllText(filename, editText.Replace(Konst.C_TAB, "\t"));
                     }
                     modified = false;

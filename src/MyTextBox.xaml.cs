@@ -194,8 +194,7 @@ namespace PythonRtf {
                 // already exists. A new, never-saved file stays in memory until saved explicitly.
                 modell.EditText = this.EditorText;
                 if (File.Exists(modell.Filename)) {
-                    string s = modell.Filename.ToLower();
-                    modell.saveFile1();
+                    modell.saveFile();
                 }
                 mainParent.editorIsModified();
             }
@@ -266,9 +265,9 @@ namespace PythonRtf {
             editor.FontSize = 12;
             editor.FontFamily = new FontFamily(SingVar.Fontfamily);
 
-            editor.LostFocus += textBox1_LostFocus;
-            editor.GotFocus += textBox1_GotFocus;
-            editor.TextChanged += textBox1_TextChanged;
+            editor.LostFocus += editor_LostFocus;
+            editor.GotFocus += editor_GotFocus;
+            editor.TextChanged += editor_TextChanged;
 
             editorRownr.FontSize = 12;
             editorRownr.FontFamily = new FontFamily(SingVar.Fontfamily);
@@ -385,14 +384,14 @@ namespace PythonRtf {
         #endregion
 
         #region Event-Notification
-        private void textBox1_LostFocus(object sender, RoutedEventArgs e) {
+        private void editor_LostFocus(object sender, RoutedEventArgs e) {
             // Clears the active marker only if this control still holds it, so a focus change
             // between controls does not wipe another control's id.
             if (this.active == this.id)
                 this.active = 0;
         }
 
-        private void textBox1_GotFocus(object sender, RoutedEventArgs e) {
+        private void editor_GotFocus(object sender, RoutedEventArgs e) {
             this.active = this.id;
         }
 
@@ -551,7 +550,7 @@ namespace PythonRtf {
         /// File speichern
         /// </summary>
         public void saveFile() {
-            this.modell.saveFile1();
+            this.modell.saveFile();
         }
 
         /// <summary>
@@ -559,7 +558,7 @@ namespace PythonRtf {
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void textBox1_TextChanged(object sender, TextChangedEventArgs e) {
+        private void editor_TextChanged(object sender, TextChangedEventArgs e) {
             this.modifiedUndo = true;
         }
 
@@ -817,7 +816,7 @@ namespace PythonRtf {
             this.indexBlockSuchen = -1;
             this.indexInlinesSuchen = -1;
             string searchtext = "";
-            if (SingVar.ignoreCase1) {
+            if (SingVar.ignoreCase) {
                 searchtext = search.ToLower();
             } else {
                 searchtext = search;
@@ -834,7 +833,7 @@ namespace PythonRtf {
                 for (int j = 0; j < paraseach.Inlines.Count; j++) {
                     this.indexInlinesSuchen = j;
                     runSearch = (Run)(paraseach.Inlines.ElementAt(j));
-                    if (SingVar.ignoreCase1) {
+                    if (SingVar.ignoreCase) {
                         runtext = runSearch.Text.ToLower();
                     } else {
                         runtext = runSearch.Text;
@@ -864,7 +863,7 @@ namespace PythonRtf {
             // inline index stays -1, so start1 below is 0.
             if (indexBlockSuchen < 0) indexBlockSuchen = 0;
             string searchtext = "";
-            if (SingVar.ignoreCase1) {
+            if (SingVar.ignoreCase) {
                 searchtext = SingVar.search.ToLower();
             } else {
                 searchtext = SingVar.search;
@@ -883,7 +882,7 @@ namespace PythonRtf {
                 for (int j = start1; j < paraseach.Inlines.Count; j++) {
                     this.indexInlinesSuchen = j;
                     runSearch = (Run)(paraseach.Inlines.ElementAt(j));
-                    if (SingVar.ignoreCase1) {
+                    if (SingVar.ignoreCase) {
                         runtext = runSearch.Text.ToLower();
                     } else {
                         runtext = runSearch.Text;
@@ -910,8 +909,8 @@ namespace PythonRtf {
             this.indexBlockSuchen = -1;
             this.indexInlinesSuchen = -1;
             string searchtext = "";
-            // With ignoreCase1 both searchtext and runtext are lower-cased, as in searchText.
-            if (SingVar.ignoreCase1) {
+            // With ignoreCase both searchtext and runtext are lower-cased, as in searchText.
+            if (SingVar.ignoreCase) {
                 searchtext = search.ToLower();
             } else {
                 searchtext = search;
@@ -927,7 +926,7 @@ namespace PythonRtf {
                 for (int j = 0; j < paraseach.Inlines.Count; j++) {
                     this.indexInlinesSuchen = j;
                     runSearch = (Run)(paraseach.Inlines.ElementAt(j));
-                    if (SingVar.ignoreCase1) {
+                    if (SingVar.ignoreCase) {
                         runtext = runSearch.Text.ToLower();
                     } else {
                         runtext = runSearch.Text;
@@ -945,15 +944,13 @@ namespace PythonRtf {
                             // kept prefix and suffix come from the Run's own text.
                             int lsearch = searchtext.Length;
                             int index = runtext.IndexOf(searchtext);
-                            if (SingVar.ignoreCase1) {
+                            if (SingVar.ignoreCase) {
                                 sb.Clear();
                                 if (index > 0) {
-                                    String s1 = runSearch.Text.Substring(0, index);
                                     sb.Append(runSearch.Text.Substring(0, index));
                                 }
                                 if (runtext.Length > searchtext.Length + index) {
                                     sb.Append(replace);
-                                    String s2 = runSearch.Text.Substring(index + searchtext.Length);
                                     sb.Append(runSearch.Text.Substring(index + searchtext.Length));
                                 } else {
                                     sb.Append(replace);
@@ -1050,7 +1047,7 @@ namespace PythonRtf {
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void editor_PreviewKeyUp(object sender, KeyEventArgs e) {
+        private void editor_PreviewKeyDown(object sender, KeyEventArgs e) {
             bool hasAlt = e.KeyboardDevice.Modifiers.HasFlag(ModifierKeys.Alt);      // Alt
             bool hasCtrl = e.KeyboardDevice.Modifiers.HasFlag(ModifierKeys.Control); //ctrl
             bool hasShift = e.KeyboardDevice.Modifiers.HasFlag(ModifierKeys.Shift);  //Shift
@@ -1157,8 +1154,6 @@ namespace PythonRtf {
                     var para = position.Paragraph;
                     textpointerstart = para.ContentStart;
                     // letztes Wort finden
-
-                    string textposi = position.GetTextInRun(LogicalDirection.Backward);
 
                     int blockpos = 0;
                     Paragraph test = position.Paragraph;

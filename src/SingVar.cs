@@ -32,7 +32,7 @@ namespace PythonRtf
         /// Shared search and replace state, kept only in memory and never written to the registry.
         /// </summary>
         public static string search = "";
-        public static bool ignoreCase1 = false;
+        public static bool ignoreCase = false;
         public static bool wholeword = false;
         public static string replace = "";
 

@@ -39,7 +39,7 @@ namespace PythonRtf
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
             // The last search is offered again.
             tSearch.Text = SingVar.search;
-            cbIgnoreCase.IsChecked = SingVar.ignoreCase1;
+            cbIgnoreCase.IsChecked = SingVar.ignoreCase;
             cbWholeword.IsChecked = SingVar.wholeword;
         }
 

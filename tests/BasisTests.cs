@@ -12,7 +12,7 @@ namespace PythonRtf.Tests
     public class BasisTests
     {
         /// <summary>
-        /// Modell.saveFile1 keeps the old a.py as a.~py, saveTempFile writes a._py.
+        /// Modell.saveFile keeps the old a.py as a.~py, saveTempFile writes a._py.
         /// </summary>
         [Fact]
         public void FileNamesSplitIntoFolderNameAndExtension()

@@ -22,7 +22,7 @@ namespace PythonRtf.ColorText
         {
             try
             {
-                int ord = (int)ch;
+                int ord = ch;
                 /*
                 Buchstaben                        65-90 + 97-122
                 Ziffern                           48-57
@@ -81,7 +81,7 @@ namespace PythonRtf.ColorText
             // match a keyword. Every other non-space character, including tab, is specialchars.
             try
             {
-                int ord = (int)ch;
+                int ord = ch;
                 /*
                 Buchstaben                        65-90 + 97-122
                 Ziffern                           48-57
@@ -230,8 +230,7 @@ namespace PythonRtf.ColorText
                             // stays text.
                             if (actcol.colortyp != ColorTyp.comments)
                             {
-                                string acttext = actcol.sb.ToString();
-                                foreach (string actsearch in highlightItems1)
+                                foreach (string actsearch in highlightItems)
                                 {
                                     if (actcol.sb.ToString().Equals(actsearch))
                                     {
@@ -253,7 +252,7 @@ namespace PythonRtf.ColorText
         /// <summary>
         /// Keyword list for highlighting, compared against whole word runs.
         /// </summary>
-        string[] highlightItems1 = new string[] {
+        string[] highlightItems = new string[] {
             "if", "else", "elif", "while", "for", "range", "foreach", "print", "str", "int", "double", "type", "input", "abs", "fabs", "min", "max", 
             "exp", "log10", "ln", "sqrt", "floor", "trunc", "round", "function", "try", "exception", "finally", "def", "class", "return", "self", "__init__", "__str__"
             };
