@@ -341,9 +341,7 @@ namespace PythonRtf {
       /// </summary>
       private void cbEditorFontFamily_SelectionChanged( object sender, SelectionChangedEventArgs e) {
 
-         int h = cbEditorFontFamily. SelectedIndex;
-
-         switch ( h) {
+         switch ( cbEditorFontFamily. SelectedIndex) {
 
          case 0: labelFontFamily. FontFamily = new FontFamily( "Consolas");          return;
          case 1: labelFontFamily. FontFamily = new FontFamily( "Courier New");       return;
@@ -404,8 +402,7 @@ namespace PythonRtf {
 
          // The index order must stay the same as in Window_Loaded and
          // cbEditorFontFamily_SelectionChanged.
-         int k = cbEditorFontFamily. SelectedIndex;
-         switch ( k) {
+         switch ( cbEditorFontFamily. SelectedIndex) {
          case 0: SingVar.Fontfamily = "Consolas";        break;
          case 1: SingVar.Fontfamily = "Courier New";     break;
          case 2: SingVar.Fontfamily = "OpticalADB";      break;

@@ -45,7 +45,7 @@ namespace PythonRtf
 
 
 
-    private void Label_MouseDown (object sender, MouseButtonEventArgs e)
+    private void LHomepage_MouseDown (object sender, MouseButtonEventArgs e)
       {
       // Starting a URL as FileName hands it to the shell, which opens the default browser.
       Process p = new Process();
@@ -54,7 +54,7 @@ namespace PythonRtf
       p.Start();
       }
 
-    private void Label_MouseDown_1 (object sender, MouseButtonEventArgs e)
+    private void LMail_MouseDown (object sender, MouseButtonEventArgs e)
       {
       // The mailto: scheme makes the shell open the default mail client.
       Process p = new Process();

@@ -195,10 +195,8 @@ namespace PythonRtf
       {
       mainNodeDrives.Items.Clear();
       DriveInfo[] allDrives = DriveInfo.GetDrives();
-      int ii = 0;
       foreach (DriveInfo d in allDrives)
         {
-        ii++;
         TreeViewItem Item = new TreeViewItem();
         // Tree items are left out of tab order so Tab moves between the tree and the buttons, not
         // through every node.
@@ -324,7 +322,7 @@ namespace PythonRtf
     /// <param name="path"></param>
     private void showFiles(string path)
       {
-      listView1.Items.Clear();
+      listViewFiles.Items.Clear();
       // A folder that cannot be read, or no longer exists, shows the error and an empty list.
       try
         {
@@ -332,9 +330,7 @@ namespace PythonRtf
         FileInfo[] fl = pinfo.GetFiles("*.*", System.IO.SearchOption.TopDirectoryOnly);
         foreach (FileInfo f in fl)
           {
-          FileInfo fi = new FileInfo(f.FullName);
-          FileAttributes fattrib = fi.Attributes;
-          listView1.Items.Add(fi.Name);
+          listViewFiles.Items.Add(f.Name);
           }
         }
       catch(Exception ex)
@@ -362,8 +358,7 @@ namespace PythonRtf
       if (node1 != null)
         {
         TreeViewItem tv, dummyNode;
-        string path = "";
-        path = (string)node1.Tag;
+        string path = (string)node1.Tag;
         // The path box follows every loaded node, including ones reached only by expanding.
         tDirectory.Text = path;
         // Nodes with a Tag that no longer exists on disk are left as they are; header nodes with
@@ -411,8 +406,6 @@ namespace PythonRtf
               bi.UriSource = new Uri ("directory.png", UriKind.RelativeOrAbsolute);
               bi.EndInit ();
               image.Source = bi;
-              double w = bi.Width;
-              double h = bi.Height;
               st.Children.Add (image);
               st.Children.Add (textBlock);
               tv.Header = st;
